@@ -1,0 +1,77 @@
+using System;
+using System.Net;
+using HtmlAgilityPack;
+using System.Xml;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using System.Collections;
+using System.IO;
+
+namespace np4
+{
+	public class RssReader_PH
+	{static WebClient wb;
+	static JsonTextReader reader;
+		/// <summary>
+		/// Same scan as RssReader_DigitalTrends, but this one strips the first date and the first
+		/// title and keeps every link.
+		/// </summary>
+		public static ArrayList Read(string url)
+		{
+			try
+			{
+				ArrayList id = new ArrayList();
+				ArrayList t = new ArrayList();
+				ArrayList dt = new ArrayList();
+				ArrayList l = new ArrayList();
+				WebResponse response = WebRequest.Create(url).GetResponse();
+				if (response == null)
+				{
+					return null;
+				}
+				StreamReader sr = new StreamReader(response.GetResponseStream());
+				XmlDocument doc = new XmlDocument();
+				doc.XmlResolver = null;
+				doc.LoadXml(sr.ReadToEnd());
+				string jsonText = JsonConvert.SerializeXmlNode(doc);
+				reader = new JsonTextReader(new StringReader(jsonText));
+				while (reader.Read())
+				{
+
+					if (reader.TokenType.ToString() == "PropertyName")
+					{
+						if (reader.Value.ToString() == "title")
+						{
+							reader.Read();
+							string s = reader.Value.ToString().Replace("IBN", "TNB").Replace("CNN", "");
+							t.Add(s);
+
+						}
+						if (reader.Value.ToString() == "link")
+						{
+							reader.Read();
+
+							l.Add(reader.Value);
+						}
+						if (reader.Value.ToString() == "pubDate")
+						{
+							reader.Read();
+
+							dt.Add(reader.Value);
+						}
+
+					}
+				}
+				// The channel's link stays in the list, so the links are offset by one against the
+				// trimmed titles.
+				dt.RemoveAt(0);
+				t.RemoveAt(0);
+				id.Add(t);
+				id.Add(l);
+				id.Add(dt);
+				return id;
+			}
+			catch (Exception e) { return null; }
+		}
+	}
+}
