@@ -9,7 +9,7 @@ namespace np4
 		static void Main()
 		{
 			Application.EnableVisualStyles();
-			Application.Run(new HELP());
+			Application.Run(new MainForm());
 		}
 	}
 }

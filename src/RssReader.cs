@@ -36,6 +36,7 @@ namespace np4
 			// DTD processing is ignored and no resolver is set, so the document never fetches
 			// external entities or DTDs while it loads.
 			dataSet.ReadXml(XmlReader.Create(response.GetResponseStream(), new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }));
+			response.Close();
 			MessageBox.Show(dataSet.Tables.Count.ToString());
 			// Throws if the feed has no "item" table, because Tables["item"] is then null. Any
 			// column missing from the item rows makes Field throw as well.
@@ -65,6 +66,7 @@ namespace np4
 			DataSet dataSet = new DataSet();
 			
 			dataSet.ReadXml(XmlReader.Create(response.GetResponseStream(), new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }));
+			response.Close();
 			MessageBox.Show(dataSet.Tables.Count.ToString());
 			List<RssNewsHTP> rssItems = (from row in dataSet.Tables["entry"].AsEnumerable()
 									  select

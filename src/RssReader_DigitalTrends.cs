@@ -33,6 +33,7 @@ namespace np4
 				XmlDocument doc = new XmlDocument();
 				doc.XmlResolver = null;
 				doc.LoadXml(sr.ReadToEnd());
+				response.Close();
 				// The XML is converted to JSON and scanned token by token, so any "title", "link"
 				// or "pubDate" property at any depth is collected, including the channel's own.
 				string jsonText = JsonConvert.SerializeXmlNode(doc);
@@ -66,8 +67,9 @@ namespace np4
 
 					}
 				}
-				 // Drops the first link and first date, taken to be the channel's. An empty list
+				 // Drops the first title, link and date, taken to be the channel's. An empty list
 				 // makes RemoveAt throw, which the outer catch turns into null.
+				 t.RemoveAt(0);
 				 l.RemoveAt(0);
 				 dt.RemoveAt(0);
 				id.Add(t);

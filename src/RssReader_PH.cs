@@ -13,8 +13,7 @@ namespace np4
 	{static WebClient wb;
 	static JsonTextReader reader;
 		/// <summary>
-		/// Same scan as RssReader_DigitalTrends, but this one strips the first date and the first
-		/// title and keeps every link.
+		/// Same scan as RssReader_DigitalTrends, stripping the first title, link and date.
 		/// </summary>
 		public static ArrayList Read(string url)
 		{
@@ -33,6 +32,7 @@ namespace np4
 				XmlDocument doc = new XmlDocument();
 				doc.XmlResolver = null;
 				doc.LoadXml(sr.ReadToEnd());
+				response.Close();
 				string jsonText = JsonConvert.SerializeXmlNode(doc);
 				reader = new JsonTextReader(new StringReader(jsonText));
 				while (reader.Read())
@@ -62,9 +62,9 @@ namespace np4
 
 					}
 				}
-				// The channel's link stays in the list, so the links are offset by one against the
-				// trimmed titles.
+				// Drops the channel's own title, link and date.
 				dt.RemoveAt(0);
+				l.RemoveAt(0);
 				t.RemoveAt(0);
 				id.Add(t);
 				id.Add(l);

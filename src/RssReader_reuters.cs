@@ -33,6 +33,7 @@ namespace np4
 				XmlDocument doc = new XmlDocument();
 				doc.XmlResolver = null;
 				string str = sr.ReadToEnd();
+				response.Close();
 				doc.LoadXml(str);
 				string jsonText = JsonConvert.SerializeXmlNode(doc);
 				reader = new JsonTextReader(new StringReader(jsonText));
