@@ -2,19 +2,22 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
 
 using System.Drawing;
 using ComponentFactory.Krypton.Toolkit;
+using Newtonsoft.Json;
 
 namespace np4
 {
 	/// <summary>
 	/// The main window: an edition drop-down whose choice fills the headline list from that
 	/// edition's feed (its URL is the appSettings entry named after it), and a pane that shows the
-	/// chosen headline.
+	/// chosen headline, which the Tools menu bookmarks or shares. Bookmarks are kept by name in
+	/// BookmarkFile and listed in the Bookmarks menu.
 	/// </summary>
 	class MainForm : KryptonForm
 	{
@@ -25,6 +28,10 @@ namespace np4
 		ListBox headlines;
 		KryptonRichTextBox pane;
 		List<RssNews> news = new List<RssNews>();
+		RssNews chosen;
+		public static string BookmarkFile = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "TheNewsBook"), "bookmarks.json");
+		Dictionary<string, RssNews> bookmarks = new Dictionary<string, RssNews>();
+		ToolStripMenuItem marks = new ToolStripMenuItem("Bookmarks");
 		public MainForm()
 		{
 			this.Size = new Size(700, 520);
@@ -32,6 +39,14 @@ namespace np4
 			this.Text = "The News Book";
 			this.Icon = np4.Resource1.Slogo;
 			menu = new MenuStrip();
+			ToolStripMenuItem tools = new ToolStripMenuItem("Tools");
+			tools.DropDownItems.Add("Bookmark", null, new EventHandler(bookmark_Click));
+			tools.DropDownItems.Add("Share On Facebook", null, delegate { if (HeadlineChosen()) new FB("https://www.facebook.com/sharer/sharer.php?u=" + Uri.EscapeDataString(chosen.Link)).Show(this); });
+			menu.Items.Add(tools);
+			if (File.Exists(BookmarkFile))
+				bookmarks = JsonConvert.DeserializeObject<Dictionary<string, RssNews>>(File.ReadAllText(BookmarkFile));
+			ListBookmarks();
+			menu.Items.Add(marks);
 			ToolStripMenuItem help = new ToolStripMenuItem("Help");
 			help.DropDownItems.Add("How Do I", null, delegate { new HELP().Show(); });
 			help.DropDownItems.Add("Licence", null, delegate { new LSC().Show(); });
@@ -69,6 +84,7 @@ namespace np4
 		{
 			headlines.Items.Clear();
 			pane.Text = "";
+			chosen = null;
 			string url = ConfigurationManager.AppSettings[edition.Text];
 			try { news = Read(edition.SelectedIndex, url); }
 			catch (Exception) { news = null; }
@@ -108,8 +124,49 @@ namespace np4
 				list.Add(new RssNews { Title = Convert.ToString(t[i]), Link = i < l.Count ? Convert.ToString(l[i]) : null, PublicationDate = i < dt.Count ? Convert.ToString(dt[i]) : null });
 			return list;
 		}
+		bool HeadlineChosen()
+		{
+			if (chosen == null)
+				KryptonMessageBox.Show("Choose A News Headline First", "The News Book Client");
+			return chosen != null;
+		}
+		/// <summary>
+		/// Opens BookmarkSett for the chosen headline; its Done saves the bookmark under the name
+		/// typed in, and refuses an empty one.
+		/// </summary>
+		void bookmark_Click(Object who, EventArgs e)
+		{
+			if (!HeadlineChosen())
+				return;
+			RssNews n = chosen;
+			BookmarkSett b = new BookmarkSett();
+			b.kb.Click += delegate
+			{
+				if (b.tb.Text == "")
+				{
+					KryptonMessageBox.Show("Name The Bookmark", "The News Book Client");
+					return;
+				}
+				bookmarks[b.tb.Text] = n;
+				Directory.CreateDirectory(Path.GetDirectoryName(BookmarkFile));
+				File.WriteAllText(BookmarkFile, JsonConvert.SerializeObject(bookmarks));
+				ListBookmarks();
+				b.Close();
+			};
+			b.Show(this);
+		}
+		void ListBookmarks()
+		{
+			marks.DropDownItems.Clear();
+			foreach (KeyValuePair<string, RssNews> m in bookmarks)
+			{
+				RssNews n = m.Value;
+				marks.DropDownItems.Add(m.Key, null, delegate { ShowNews(n); });
+			}
+		}
 		void ShowNews(RssNews n)
 		{
+			chosen = n;
 			pane.Text = string.Join("\n\n", new[] { n.Title, n.PublicationDate, n.Description, n.Link }.Where(s => !string.IsNullOrEmpty(s)));
 		}
 	}
