@@ -7,6 +7,7 @@ using ComponentFactory.Krypton.Toolkit;
 using System.Net.Mail;
 using System.Net;
 using System.Threading;
+using System.Configuration;
 
 namespace np4
 {
@@ -101,15 +102,15 @@ namespace np4
 		}
 		/// <summary>
 		/// Runs off the UI thread but touches controls and shows message boxes from it directly. It
-		/// uses port 587 with EnableSsl, which is STARTTLS on Gmail's submission port.
+		/// sends to the SmtpHost and SmtpPort appSettings with EnableSsl, which is STARTTLS.
 		/// </summary>
 		public  void Send()
 		{
 			try
 			{
 				SmtpClient smtpClient = new SmtpClient();
-				smtpClient.Port = 587;
-				smtpClient.Host = "smtp.gmail.com";
+				smtpClient.Port = int.Parse(ConfigurationManager.AppSettings["SmtpPort"]);
+				smtpClient.Host = ConfigurationManager.AppSettings["SmtpHost"];
 				smtpClient.EnableSsl = true;
 				smtpClient.Timeout = 1000000;
 				smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
@@ -119,8 +120,7 @@ namespace np4
 				mail.BodyEncoding = System.Text.Encoding.UTF8;
 				mail.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
 				smtpClient.Send(mail);
-				// The inputs are re-enabled only on success; after a failure they stay disabled,
-				// so the user cannot retry from this form.
+				// The inputs are re-enabled after the message, on success and after a failure alike.
 				wait.Image =null;
 				KryptonMessageBox.Show("Done", "The News Book Client");
 				tOld.Enabled = true;
@@ -130,6 +130,8 @@ namespace np4
 			{
 				wait.Image =null;
 					KryptonMessageBox.Show("Try Again", "The News Book Client");
+				tOld.Enabled = true;
+				tUsername.Enabled = true;
 			}
 
 		}
