@@ -41,7 +41,7 @@ namespace np4
 			menu = new MenuStrip();
 			ToolStripMenuItem tools = new ToolStripMenuItem("Tools");
 			tools.DropDownItems.Add("Bookmark", null, new EventHandler(bookmark_Click));
-			tools.DropDownItems.Add("Share On Facebook", null, delegate { if (HeadlineChosen()) new FB("https://www.facebook.com/sharer/sharer.php?u=" + Uri.EscapeDataString(chosen.Link)).Show(this); });
+			tools.DropDownItems.Add("Share On Facebook", null, delegate { if (HeadlineChosen()) new FB("https://www.facebook.com/sharer/sharer.php?u=" + Uri.EscapeDataString(chosen.Link ?? "")).Show(this); });
 			menu.Items.Add(tools);
 			if (File.Exists(BookmarkFile))
 				bookmarks = JsonConvert.DeserializeObject<Dictionary<string, RssNews>>(File.ReadAllText(BookmarkFile));
