@@ -120,19 +120,17 @@ namespace np4
 				mail.BodyEncoding = System.Text.Encoding.UTF8;
 				mail.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
 				smtpClient.Send(mail);
-				// The inputs are re-enabled after the message, on success and after a failure alike.
 				wait.Image =null;
 				KryptonMessageBox.Show("Done", "The News Book Client");
-				tOld.Enabled = true;
-				tUsername.Enabled = true;
 			}
 			catch (Exception e)
 			{
 				wait.Image =null;
 					KryptonMessageBox.Show("Try Again", "The News Book Client");
-				tOld.Enabled = true;
-				tUsername.Enabled = true;
 			}
+			// The inputs are re-enabled after the message, on success and after a failure alike.
+			tOld.Enabled = true;
+			tUsername.Enabled = true;
 
 		}
 		/// <summary>
