@@ -35,9 +35,8 @@ namespace np4
 			
 			// DTD processing is ignored and no resolver is set, so the document never fetches
 			// external entities or DTDs while it loads.
-			dataSet.ReadXml(XmlReader.Create(response.GetResponseStream(), new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }));
-			response.Close();
-			MessageBox.Show(dataSet.Tables.Count.ToString());
+			using (response)
+				dataSet.ReadXml(XmlReader.Create(response.GetResponseStream(), new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }));
 			// Throws if the feed has no "item" table, because Tables["item"] is then null. Any
 			// column missing from the item rows makes Field throw as well.
 			List<RssNews> rssItems = (from row in dataSet.Tables["item"].AsEnumerable()
@@ -65,9 +64,8 @@ namespace np4
 			}
 			DataSet dataSet = new DataSet();
 			
-			dataSet.ReadXml(XmlReader.Create(response.GetResponseStream(), new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }));
-			response.Close();
-			MessageBox.Show(dataSet.Tables.Count.ToString());
+			using (response)
+				dataSet.ReadXml(XmlReader.Create(response.GetResponseStream(), new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null }));
 			List<RssNewsHTP> rssItems = (from row in dataSet.Tables["entry"].AsEnumerable()
 									  select
 										  new RssNewsHTP

@@ -32,8 +32,8 @@ namespace np4
 				StreamReader sr = new StreamReader(response.GetResponseStream());
 				XmlDocument doc = new XmlDocument();
 				doc.XmlResolver = null;
-				doc.LoadXml(sr.ReadToEnd());
-				response.Close();
+				using (response)
+					doc.LoadXml(sr.ReadToEnd());
 				// The XML is converted to JSON and scanned token by token, so any "title", "link"
 				// or "pubDate" property at any depth is collected, including the channel's own.
 				string jsonText = JsonConvert.SerializeXmlNode(doc);
@@ -48,17 +48,17 @@ namespace np4
 							reader.Read();
 
 							// Titles have "IBN" replaced with "TNB" and "CNN" removed.
-							string s = reader.Value.ToString().Replace("IBN", "TNB").Replace("CNN", "");
+							string s = Convert.ToString(reader.Value).Replace("IBN", "TNB").Replace("CNN", "");
 							t.Add(s);
 
 						}
-						if (reader.Value.ToString() == "link")
+						if (Convert.ToString(reader.Value) == "link")
 						{
 							reader.Read();
 
 							l.Add(reader.Value);
 						}
-						if (reader.Value.ToString() == "pubDate")
+						if (Convert.ToString(reader.Value) == "pubDate")
 						{
 							reader.Read();
 

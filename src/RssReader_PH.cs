@@ -31,8 +31,8 @@ namespace np4
 				StreamReader sr = new StreamReader(response.GetResponseStream());
 				XmlDocument doc = new XmlDocument();
 				doc.XmlResolver = null;
-				doc.LoadXml(sr.ReadToEnd());
-				response.Close();
+				using (response)
+					doc.LoadXml(sr.ReadToEnd());
 				string jsonText = JsonConvert.SerializeXmlNode(doc);
 				reader = new JsonTextReader(new StringReader(jsonText));
 				while (reader.Read())
@@ -43,17 +43,17 @@ namespace np4
 						if (reader.Value.ToString() == "title")
 						{
 							reader.Read();
-							string s = reader.Value.ToString().Replace("IBN", "TNB").Replace("CNN", "");
+							string s = Convert.ToString(reader.Value).Replace("IBN", "TNB").Replace("CNN", "");
 							t.Add(s);
 
 						}
-						if (reader.Value.ToString() == "link")
+						if (Convert.ToString(reader.Value) == "link")
 						{
 							reader.Read();
 
 							l.Add(reader.Value);
 						}
-						if (reader.Value.ToString() == "pubDate")
+						if (Convert.ToString(reader.Value) == "pubDate")
 						{
 							reader.Read();
 

@@ -32,8 +32,9 @@ namespace np4
 				StreamReader sr = new StreamReader(response.GetResponseStream());
 				XmlDocument doc = new XmlDocument();
 				doc.XmlResolver = null;
-				string str = sr.ReadToEnd();
-				response.Close();
+				string str;
+				using (response)
+					str = sr.ReadToEnd();
 				doc.LoadXml(str);
 				string jsonText = JsonConvert.SerializeXmlNode(doc);
 				reader = new JsonTextReader(new StringReader(jsonText));
@@ -48,7 +49,7 @@ namespace np4
 							t.Add(reader.Value);
 
 						}
-						if (reader.Value.ToString() == "link")
+						if (Convert.ToString(reader.Value) == "link")
 						{
 							// A link whose value is null, such as an element whose content
 							// converts to an object, is skipped, so the links list can be shorter

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using Xunit;
 
 namespace np4.Tests
@@ -8,7 +9,9 @@ namespace np4.Tests
 		[Fact]
 		public void RssReadPairsEachItemsOwnFields()
 		{
-			var news = Modal.Dismissing(() => RssReader.Read(Modal.Feed("The News Book")));
+			List<string> said = new List<string>();
+			var news = Modal.Dismissing(() => RssReader.Read(Modal.Feed("The News Book")), said);
+			Assert.Empty(said);
 			Assert.Equal(2, news.Count);
 			Assert.Equal("The News Book: second headline", news[1].Title);
 			Assert.Equal("https://rss.example/second", news[1].Link);
@@ -19,7 +22,9 @@ namespace np4.Tests
 		[Fact]
 		public void AtomReadTakesLinkFromIdAndDateFromPublished()
 		{
-			var news = Modal.Dismissing(() => RssReader.ReadHTP(Modal.Feed("HTP")));
+			List<string> said = new List<string>();
+			var news = Modal.Dismissing(() => RssReader.ReadHTP(Modal.Feed("HTP")), said);
+			Assert.Empty(said);
 			Assert.Equal(2, news.Count);
 			Assert.Equal("HTP: second headline", news[1].Title);
 			Assert.Equal("https://htp.example/second", news[1].Link);
