@@ -23,6 +23,7 @@ namespace np4
 		KryptonTextBox tUsername;
 		KryptonRichTextBox tOld;
 		KryptonButton Confirm;
+		SynchronizationContext ui;
 		public TNBHelp()
 		{
 		// This only builds the controls and makes no network call, so the internet message shown
@@ -89,6 +90,8 @@ namespace np4
 				tUsername.Enabled = false;
 				tOld.Enabled = false;
 				wait.Image = np4.Resource1.wait;
+				// Send hands each read and change of the controls back to this, the UI thread.
+				ui = SynchronizationContext.Current;
 				// A foreground thread, so an SMTP send that is still running keeps the process
 				// alive after the form closes, for up to the one-million-millisecond timeout.
 				Thread t = new Thread(Send);
@@ -101,8 +104,9 @@ namespace np4
 			}
 		}
 		/// <summary>
-		/// Runs off the UI thread but touches controls and shows message boxes from it directly. It
-		/// sends to the SmtpHost and SmtpPort appSettings with EnableSsl, which is STARTTLS.
+		/// Runs off the UI thread, and touches the controls and shows its message boxes on the UI
+		/// thread through ui. It sends to the SmtpHost and SmtpPort appSettings with EnableSsl, which
+		/// is STARTTLS, logged in as the SmtpUser and SmtpPassword appSettings.
 		/// </summary>
 		public  void Send()
 		{
@@ -115,33 +119,45 @@ namespace np4
 				smtpClient.Timeout = 1000000;
 				smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
 				smtpClient.UseDefaultCredentials = false;
-				smtpClient.Credentials = new NetworkCredential("newsbook.sender@mail.example", "<SMTP_PASSWORD>");
-				MailMessage mail = new MailMessage("newsbook.sender@mail.example", "newsbook.support@mail.example", "TNB Client", "UserEmailId=  " + tUsername.Text + "\n   Question= " + tOld.Text);
+				smtpClient.Credentials = new NetworkCredential(ConfigurationManager.AppSettings["SmtpUser"], ConfigurationManager.AppSettings["SmtpPassword"]);
+				string body = null;
+				ui.Send(delegate { body = "UserEmailId=  " + tUsername.Text + "\n   Question= " + tOld.Text; }, null);
+				MailMessage mail = new MailMessage("newsbook.sender@mail.example", "newsbook.support@mail.example", "TNB Client", body);
 				mail.BodyEncoding = System.Text.Encoding.UTF8;
 				mail.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
-				smtpClient.Send(mail);
-				wait.Image =null;
-				KryptonMessageBox.Show("Done", "The News Book Client");
+				using (smtpClient)
+				using (mail)
+					smtpClient.Send(mail);
+				ui.Send(delegate
+				{
+					wait.Image =null;
+					KryptonMessageBox.Show("Done", "The News Book Client");
+				}, null);
 			}
 			catch (Exception e)
 			{
-				wait.Image =null;
+				ui.Send(delegate
+				{
+					wait.Image =null;
 					KryptonMessageBox.Show("Try Again", "The News Book Client");
+				}, null);
 			}
 			// The inputs are re-enabled after the message, on success and after a failure alike.
-			tOld.Enabled = true;
-			tUsername.Enabled = true;
+			ui.Send(delegate
+			{
+				tOld.Enabled = true;
+				tUsername.Enabled = true;
+			}, null);
 
 		}
 		/// <summary>
 		/// Draws a 20-pixel black strip along the top of the client area with a Graphics from
-		/// CreateGraphics rather than e.Graphics; neither the brush nor the graphics object is
-		/// disposed.
+		/// CreateGraphics rather than e.Graphics; the brush and the graphics object are disposed after.
 		/// </summary>
 		protected override void OnPaint(PaintEventArgs e)
 		{base.OnPaint(e);
-		Graphics g = this.CreateGraphics();
-		Brush b = new SolidBrush(Color.FromArgb(250, Color.Black));
+		using (Graphics g = this.CreateGraphics())
+		using (Brush b = new SolidBrush(Color.FromArgb(250, Color.Black)))
 		g.FillRectangle(b, new Rectangle(0, 0,500,20));
 		}
 	}

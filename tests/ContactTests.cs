@@ -19,6 +19,8 @@ namespace np4.Tests
 		static List<string> Submit(string address, string question)
 		{
 			File.Delete(Mailbox);
+			// Makes a control touched from another thread than its own throw, as Send's worker thread must not.
+			Control.CheckForIllegalCrossThreadCalls = true;
 			List<string> said = new List<string>();
 			using (TNBHelp f = new TNBHelp())
 			{
