@@ -19,9 +19,9 @@ namespace np4
 	{
 		PictureBox pc;
 		PictureBox wait;
-		KryptonLabel lUsername, lOld;
-		KryptonTextBox tUsername;
-		KryptonRichTextBox tOld;
+		KryptonLabel lEmail, lQuestion;
+		KryptonTextBox tEmail;
+		KryptonRichTextBox tQuestion;
 		KryptonButton Confirm;
 		SynchronizationContext ui;
 		public TNBHelp()
@@ -45,28 +45,28 @@ namespace np4
 				pc.Location = new Point(0, 0);
 				pc.Image = np4.Resource1.logo2;
 				this.Controls.Add(pc);
-				lUsername = new KryptonLabel();
-				lUsername.Location = new Point(10, 70);
-				lUsername.Text = "Your E-Mail Id:";
-                lUsername.PaletteMode = PaletteMode.SparkleBlue;
-				this.Controls.Add(lUsername);
-				tUsername = new KryptonTextBox();
-				tUsername.Location = new Point(120, 70);
-				tUsername.Size = new Size(250, 20);
-                tUsername.PaletteMode = PaletteMode.SparkleBlue;
-				this.Controls.Add(tUsername);
-				lOld = new KryptonLabel();
-				lOld.Location = new Point(10, 100);
-				lOld.Text = "Question:";
-                lOld.PaletteMode = PaletteMode.SparkleBlue;
-				this.Controls.Add(lOld);
+				lEmail = new KryptonLabel();
+				lEmail.Location = new Point(10, 70);
+				lEmail.Text = "Your E-Mail Id:";
+                lEmail.PaletteMode = PaletteMode.SparkleBlue;
+				this.Controls.Add(lEmail);
+				tEmail = new KryptonTextBox();
+				tEmail.Location = new Point(120, 70);
+				tEmail.Size = new Size(250, 20);
+                tEmail.PaletteMode = PaletteMode.SparkleBlue;
+				this.Controls.Add(tEmail);
+				lQuestion = new KryptonLabel();
+				lQuestion.Location = new Point(10, 100);
+				lQuestion.Text = "Question:";
+                lQuestion.PaletteMode = PaletteMode.SparkleBlue;
+				this.Controls.Add(lQuestion);
 				Font f = new Font("Bold", 12, FontStyle.Bold);
-				tOld = new KryptonRichTextBox();
-				tOld.Location = new Point(120, 100);
-				tOld.Size = new Size(250, 130);
-                tOld.PaletteMode = PaletteMode.SparkleBlue;
-				tOld.Font = f;
-				this.Controls.Add(tOld);
+				tQuestion = new KryptonRichTextBox();
+				tQuestion.Location = new Point(120, 100);
+				tQuestion.Size = new Size(250, 130);
+                tQuestion.PaletteMode = PaletteMode.SparkleBlue;
+				tQuestion.Font = f;
+				this.Controls.Add(tQuestion);
 				Confirm = new KryptonButton();
 				Confirm.Location = new Point(120, 240);
 				Confirm.Text = "Submit";
@@ -85,10 +85,10 @@ namespace np4
 		{
 			// Only checks that both fields are non-empty; the address format is never validated.
 			// The fields are disabled so they can't be edited while the worker thread reads them.
-			if ((tUsername.Text != "") && (tOld.Text != ""))
+			if ((tEmail.Text != "") && (tQuestion.Text != ""))
 			{
-				tUsername.Enabled = false;
-				tOld.Enabled = false;
+				tEmail.Enabled = false;
+				tQuestion.Enabled = false;
 				wait.Image = np4.Resource1.wait;
 				// Send hands each read and change of the controls back to this, the UI thread.
 				ui = SynchronizationContext.Current;
@@ -121,7 +121,7 @@ namespace np4
 				smtpClient.UseDefaultCredentials = false;
 				smtpClient.Credentials = new NetworkCredential(ConfigurationManager.AppSettings["SmtpUser"], ConfigurationManager.AppSettings["SmtpPassword"]);
 				string body = null;
-				ui.Send(delegate { body = "UserEmailId=  " + tUsername.Text + "\n   Question= " + tOld.Text; }, null);
+				ui.Send(delegate { body = "UserEmailId=  " + tEmail.Text + "\n   Question= " + tQuestion.Text; }, null);
 				MailMessage mail = new MailMessage("newsbook.sender@mail.example", "newsbook.support@mail.example", "TNB Client", body);
 				mail.BodyEncoding = System.Text.Encoding.UTF8;
 				mail.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
@@ -145,8 +145,8 @@ namespace np4
 			// The inputs are re-enabled after the message, on success and after a failure alike.
 			ui.Send(delegate
 			{
-				tOld.Enabled = true;
-				tUsername.Enabled = true;
+				tQuestion.Enabled = true;
+				tEmail.Enabled = true;
 			}, null);
 
 		}
